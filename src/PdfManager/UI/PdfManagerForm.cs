@@ -175,7 +175,7 @@ namespace Common.PdfManager.UI
 
             pdfItemBindingSource.RemoveAt(sourceRow);
 
-            int index = targetRow + 1; // wstaw po elemencie docelowym
+            int index = pdfItemBindingSource.IndexOf(dstItem) + 1; // wstaw po elemencie docelowym
             if (pdfItemBindingSource.Count < index)
                 index = pdfItemBindingSource.Count;
 
@@ -190,6 +190,7 @@ namespace Common.PdfManager.UI
         {
 
             var guid_cache = new Dictionary<string, int>();
+            var pdf_numbers = new Dictionary<string, int>();
             int index = 0;
             foreach (PdfItem row in pdfItemBindingSource.List)
             {
@@ -197,8 +198,9 @@ namespace Common.PdfManager.UI
                 {
                     guid_cache.Add(row.PdfGroupGuid, 1);
                     index++;
+                    pdf_numbers.Add(row.PdfGroupGuid, index);
                 }
-                row.PdfNumber = index;
+                row.PdfNumber = pdf_numbers[row.PdfGroupGuid];
                 row.TmpPageNr = guid_cache[row.PdfGroupGuid];
                 guid_cache[row.PdfGroupGuid]++;
             }
