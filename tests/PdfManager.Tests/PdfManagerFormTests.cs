@@ -53,6 +53,12 @@ namespace PdfManager.Tests
             Assert.Equal(new[] { 201, 202, 203 }, Rows.Skip(1).Select(r => Widths(r.FilePath).Single()));
             Assert.True(Directory.Exists(destDir));
             Assert.Equal(destDir, Field<ButtonEdit>("openDirButton").Text);
+
+            var sameName = MakePdf(Path.Combine("other", "b.pdf"), 301, 302);
+            using var second = new PdfManagerForm(new() { Path.Combine(dir, "b.pdf"), sameName }, destDir);
+            var rows = Field<BindingSource>("pdfItemBindingSource", second).List.Cast<PdfItem>();
+            Assert.Equal(new[] { 201, 202, 203, 301, 302 }, rows.Select(r => Widths(r.FilePath).Single()));
+            Assert.Equal(new[] { 201, 202, 203 }, Rows.Skip(1).Select(r => Widths(r.FilePath).Single()));
         }
 
         [Fact]
@@ -162,13 +168,13 @@ namespace PdfManager.Tests
 
         private string MakePdf(string name, params int[] widths)
         {
-            Directory.CreateDirectory(dir);
             using var document = new PdfSharp.Pdf.PdfDocument();
             foreach (var width in widths)
             {
                 document.AddPage().Width = PdfSharp.Drawing.XUnit.FromPoint(width);
             }
             var path = Path.Combine(dir, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             document.Save(path);
             return path;
         }
@@ -179,7 +185,7 @@ namespace PdfManager.Tests
             return document.Pages.Cast<PdfSharp.Pdf.PdfPage>().Select(p => (int)p.Width.Point).ToList();
         }
 
-        private T Field<T>(string name) => (T)typeof(PdfManagerForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        private T Field<T>(string name, PdfManagerForm of = null) => (T)typeof(PdfManagerForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(of ?? form);
 
         private void Invoke(string method, params object[] args) =>
             typeof(PdfManagerForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);

@@ -67,9 +67,10 @@ namespace Common.PdfManager.UI
                 {
                     var fi = new FileInfo(file);
                     var guid = Guid.NewGuid().ToString();
+                    Directory.CreateDirectory(Path.Combine(tmpDir, guid));
                     for (int i = 0; i < count; i++)
                     {
-                        var tmpfile = Path.Combine(tmpDir, $"{fi.Name.Replace(fi.Extension, "")}_{i}.pdf");
+                        var tmpfile = Path.Combine(tmpDir, guid, $"{fi.Name.Replace(fi.Extension, "")}_{i}.pdf");
                         using var page_worker = new PdfDocumentProcessor();
                         page_worker.CreateEmptyDocument(tmpfile);
                         page_worker.Document.Pages.Add(worker.Document.Pages[i]);
