@@ -167,11 +167,11 @@ namespace Common.PdfManager.UI
 
             var dst_index = pdfItemBindingSource.IndexOf(dstItem);
 
-            var maxGuidCount = Pdfs.Count(q => q.PdfGroupGuid == dstItem.PdfGroupGuid);
+            var groupPageCount = Pdfs.Count(q => q.PdfGroupGuid == dstItem.PdfGroupGuid);
 
             /* Update source pdf value*/
             srcItem.PdfNumber = dstItem.PdfNumber;
-            srcItem.TmpPageNr = maxGuidCount + 1;
+            srcItem.TmpPageNr = groupPageCount + 1;
             srcItem.PdfGroupGuid = dstItem.PdfGroupGuid;
 
             pdfItemBindingSource.RemoveAt(sourceRow);
@@ -190,20 +190,20 @@ namespace Common.PdfManager.UI
         private void RenumeringPages()
         {
 
-            var guid_cache = new Dictionary<string, int>();
+            var page_numbers = new Dictionary<string, int>();
             var pdf_numbers = new Dictionary<string, int>();
             int index = 0;
             foreach (PdfItem row in pdfItemBindingSource.List)
             {
-                if (!guid_cache.ContainsKey(row.PdfGroupGuid))
+                if (!page_numbers.ContainsKey(row.PdfGroupGuid))
                 {
-                    guid_cache.Add(row.PdfGroupGuid, 1);
+                    page_numbers.Add(row.PdfGroupGuid, 1);
                     index++;
                     pdf_numbers.Add(row.PdfGroupGuid, index);
                 }
                 row.PdfNumber = pdf_numbers[row.PdfGroupGuid];
-                row.TmpPageNr = guid_cache[row.PdfGroupGuid];
-                guid_cache[row.PdfGroupGuid]++;
+                row.TmpPageNr = page_numbers[row.PdfGroupGuid];
+                page_numbers[row.PdfGroupGuid]++;
             }
         }
         #endregion
@@ -247,8 +247,8 @@ namespace Common.PdfManager.UI
             {
                 e.DisplayText = string.Empty;
                 e.Draw();
-                int textTop = e.TextBounds.X;
-                Rectangle rectangle = new(textTop, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
+                int textLeft = e.TextBounds.X;
+                Rectangle rectangle = new(textLeft, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
                 e.AppearanceText.DrawString(e.Cache, "Faktura nr. " + row.PdfNumber.ToString(), rectangle);
             }
 
@@ -281,9 +281,9 @@ namespace Common.PdfManager.UI
 
         }
 
-        private void SplitPdf(int row_index)
+        private void SplitPdf(int rowHandle)
         {
-            var item = pdfItemsView.GetRow(row_index) as PdfItem;
+            var item = pdfItemsView.GetRow(rowHandle) as PdfItem;
             if (item == null) return;
 
             SplitOnePage(item);
@@ -338,8 +338,8 @@ namespace Common.PdfManager.UI
                     var selectedItem = pdfItemsView.GetRow(e.RowHandle);
                     if (selectedItem is not PdfItem item) return;
 
-                    int maxGuidCount = Pdfs.Count(q => q.PdfGroupGuid == item.PdfGroupGuid);
-                    if (maxGuidCount > 1)
+                    int groupPageCount = Pdfs.Count(q => q.PdfGroupGuid == item.PdfGroupGuid);
+                    if (groupPageCount > 1)
                     {
                         e.Item.Visibility = DevExpress.Utils.ContextItemVisibility.Auto;
                     }
