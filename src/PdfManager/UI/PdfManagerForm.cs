@@ -165,8 +165,6 @@ namespace Common.PdfManager.UI
             var srcItem = view.GetRow(sourceRow) as PdfItem;
             var dstItem = view.GetRow(targetRow) as PdfItem;
 
-            var dst_index = pdfItemBindingSource.IndexOf(dstItem);
-
             var groupPageCount = Pdfs.Count(q => q.PdfGroupGuid == dstItem.PdfGroupGuid);
 
             /* Update source pdf value*/
@@ -261,7 +259,7 @@ namespace Common.PdfManager.UI
 
         private void WinExplorerView1_ContextButtonClick(object sender, DevExpress.Utils.ContextItemClickEventArgs e)
         {
-            if (e.Item.Tag is not object) return;
+            if (e.Item.Tag is null) return;
             if (SelectedItem == null) return;
 
             var btn = e.Item.Tag.ToString();
@@ -327,7 +325,7 @@ namespace Common.PdfManager.UI
 
         private void PdfItemsView_ContextButtonCustomize(object sender, WinExplorerViewContextButtonCustomizeEventArgs e)
         {
-            if (e.Item.Tag is not object)
+            if (e.Item.Tag is null)
             {
                 return;
             }
@@ -335,8 +333,7 @@ namespace Common.PdfManager.UI
             {
                 try
                 {
-                    var selectedItem = pdfItemsView.GetRow(e.RowHandle);
-                    if (selectedItem is not PdfItem item) return;
+                    if (pdfItemsView.GetRow(e.RowHandle) is not PdfItem item) return;
 
                     int groupPageCount = Pdfs.Count(q => q.PdfGroupGuid == item.PdfGroupGuid);
                     if (groupPageCount > 1)
